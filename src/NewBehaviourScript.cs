@@ -33,6 +33,7 @@ public class NewBehaviourScript : MonoBehaviour {
 		// load game controller
 		GameObject gameController = GameObject.Find("GC");
 		bScript = gameController.GetComponent<pertanyaan>();
+		statusMusic = PlayerPrefs.GetInt ("music");
 
 	}
 
@@ -104,7 +105,7 @@ public class NewBehaviourScript : MonoBehaviour {
 		}else if (namaCollider == "pil12") {
 			bScript.scoreTotal = 0;
 
-			GameObject failedPanel = GameObject.Find ("pnlFailed");
+			GameObject failedPanel = bScript.pnlFailed;
 			AudioSource soundClick = failedPanel.GetComponent<AudioSource>();
 			if (statusMusic == 0) {
 				soundClick.Play ();

@@ -255,9 +255,9 @@ public class pertanyaan : MonoBehaviour {
 		
 		txtKata.text = kata;
 		hurufArray = kata.ToCharArray();
-		// This count includes spaces. It is the number of correct picks that ends the round in
-		// hurufPapanJawab_out and pencetJawaban, and spaces never match a picked letter.
-		jmlHurufKata = hurufArray.Length;
+		// This counts the letters only. It is the number of correct picks that ends the round in
+		// hurufPapanJawab_out and pencetJawaban.
+		jmlHurufKata = kata.Replace(" ", string.Empty).Length;
 		string[] suku = kata.Split(' ');
 		if (suku.Length>1) {
 			int xInput = 0; //tampung alphabet posisi
@@ -424,22 +424,6 @@ public class pertanyaan : MonoBehaviour {
 		imgNyawa3.SetActive(true);
 		imgNyawa4.SetActive(true);
 		
-		// This clears every cell before the next word. Each cover goes back to red, and
-		// inisiasiSoal turns only the used cells white again.
-		for(int i=0;i<30;i++){
-			GameObject btnWhite = GameObject.Find("btnTxt" + (i+1).ToString());
-	
-			btnWhite.GetComponent<Image>().color = Color.white;
-			
-			GameObject txtSoal = GameObject.Find("TextTutup" + (i+1).ToString());
-			
-			txtSoal.GetComponent<Text>().text = string.Empty;
-			
-			GameObject btnHurf = GameObject.Find("btnTutupTxt" + (i+1).ToString());
-			
-			btnHurf.GetComponent<Image>().color = Color.red;
-		}
-		
 		btnTutup1.SetActive(true);
 		btnTutup2.SetActive(true);
 		btnTutup3.SetActive(true);
@@ -470,6 +454,23 @@ public class pertanyaan : MonoBehaviour {
 		btnTutup28.SetActive(true);
 		btnTutup29.SetActive(true);
 		btnTutup30.SetActive(true);
+		
+		// This clears every cell before the next word. Each cover goes back to red, and
+		// inisiasiSoal turns only the used cells white again.
+		for(int i=0;i<30;i++){
+			GameObject btnWhite = GameObject.Find("btnTxt" + (i+1).ToString());
+	
+			btnWhite.GetComponent<Image>().color = Color.white;
+			
+			GameObject txtSoal = GameObject.Find("TextTutup" + (i+1).ToString());
+			
+			txtSoal.GetComponent<Text>().text = string.Empty;
+			textBoards[i].GetComponent<Text>().text = string.Empty;
+			
+			GameObject btnHurf = GameObject.Find("btnTutupTxt" + (i+1).ToString());
+			
+			btnHurf.GetComponent<Image>().color = Color.red;
+		}
 		
 		papanJawabSemula1.SetActive(true);
 		papanJawabSemula2.SetActive(true);
