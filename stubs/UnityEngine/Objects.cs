@@ -75,14 +75,6 @@ namespace UnityEngine {
 		public Transform transform {
 			get { return gameObject.transform; }
 		}
-
-		public T GetComponent<T>() where T : Component {
-			return gameObject.GetComponent<T>();
-		}
-
-		public Component GetComponent(Type type){
-			return gameObject.GetComponent(type);
-		}
 	}
 
 	public class MonoBehaviour : Component {
