@@ -97,11 +97,7 @@ public static class Program {
 		if (GameObject.Find("btnTxt1") != null) {
 			s.Append("board:");
 			for (int n = 1; n <= 30; n++) {
-				GameObject cover = GameObject.Find("btnTutupTxt" + n);
-				string guessed = cover == null ? string.Empty : GameObject.Find("TextTutup" + n).GetComponent<Text>().text;
-				Color color = cover == null ? Color.white : cover.GetComponent<Image>().color;
-				s.Append(" " + (cover == null ? GameObject.Find("TextHuruf" + n).GetComponent<Text>().text
-					: guessed != string.Empty ? guessed.ToLower() : color == Color.red ? "." : color == Color.blue ? "?" : "_"));
+				s.Append(" " + Cell(n));
 			}
 			s.Append("\nletters (btnPapanTxtN):");
 			for (int n = 1; n <= 26; n++) {
@@ -132,6 +128,15 @@ public static class Program {
 			s.Append("label: " + label.Trim().Replace(Environment.NewLine, " | ") + "\n");
 		}
 		return s.Append(buttons + "\n").ToString();
+	}
+
+	static string Cell(int n){
+		GameObject cover = GameObject.Find("btnTutupTxt" + n);
+		if (cover == null) return GameObject.Find("TextHuruf" + n).GetComponent<Text>().text;
+		string guessed = GameObject.Find("TextTutup" + n).GetComponent<Text>().text;
+		if (guessed != string.Empty) return guessed.ToLower();
+		Color color = cover.GetComponent<Image>().color;
+		return color == Color.red ? "." : color == Color.blue ? "?" : "_";
 	}
 
 	static void Scene(){

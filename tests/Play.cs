@@ -60,25 +60,30 @@ static class Play {
 	}
 
 	/// <summary>
-	/// Picks the letter on the answer board and waits out the check.
+	/// Presses the answer-board button that shows the letter.
 	/// </summary>
-	public static void Pick(char letter){
+	static void Press(char letter){
 		for (int n = 1; n <= 26; n++) {
 			if (Open("btnPapanTxt" + n) && Text("TextPapan" + n) == letter.ToString()) {
 				Program.Click("btnPapanTxt" + n);
-				Program.Wait(4.1f);
 				return;
 			}
 		}
+	}
+
+	/// <summary>
+	/// Picks the letter on the answer board and waits out the check.
+	/// </summary>
+	public static void Pick(char letter){
+		Press(letter);
+		Program.Wait(4.1f);
 	}
 
 	public static void Guess(string letters){
 		Program.Click("btnGuess");
 		Program.Wait(1.1f);
 		foreach (char letter in letters) {
-			for (int n = 1; n <= 26; n++) {
-				if (Open("btnPapanTxt" + n) && Text("TextPapan" + n) == letter.ToString()) Program.Click("btnPapanTxt" + n);
-			}
+			Press(letter);
 		}
 		Program.Wait(2.1f);
 	}
