@@ -89,8 +89,9 @@ public static class Program {
 
 	/// <summary>
 	/// What a player sees: the board (_ covered, . unused, a letter uncovered, a lower-case letter
-	/// guessed, ? the cell the guess fills next), the answer letters, the texts, the open panels with
-	/// their last animator trigger, the GUI labels and the buttons.
+	/// guessed, ? the cell the guess fills next), the answer letters, the texts, the pictures with
+	/// "(playing)" where their sound plays, the open panels with their last animator trigger, the GUI
+	/// labels and the buttons.
 	/// </summary>
 	public static string Show(){
 		StringBuilder s = new StringBuilder("scene: " + Engine.scene + "\n");
@@ -115,8 +116,13 @@ public static class Program {
 			if (!o.activeInHierarchy) continue;
 			Text text = o.GetComponent<Text>();
 			Animator animator = o.GetComponent<Animator>();
+			Image image = o.GetComponent<Image>();
+			AudioSource audio = o.GetComponent<AudioSource>();
 			if (text != null && text.text != string.Empty && !o.name.StartsWith("TextHuruf") && !o.name.StartsWith("TextTutup") && !o.name.StartsWith("TextPapan")) {
 				s.Append(o.name + ": " + text.text.Trim().Replace(Environment.NewLine, " | ") + "\n");
+			}
+			if (image != null && image.sprite != null) {
+				s.Append(o.name + ": " + image.sprite.name + (audio != null && audio.isPlaying ? " (playing)" : string.Empty) + "\n");
 			}
 			if (animator != null || o.name.StartsWith("pnl") || o.name.StartsWith("panel") || o.name.StartsWith("pln")) {
 				panels.Append(" " + o.name + (animator != null && animator.trigger != null ? "(" + animator.trigger + ")" : string.Empty));
