@@ -39,7 +39,7 @@ public class NewBehaviourScript : MonoBehaviour {
 
 	/// <summary>
 	/// Turns the wheel about z for `time` seconds, and the curve value sets how far it has turned.
-	/// With startAngle 30, maxAngle 1500 and a curve value of 1, z becomes -1530. The loop stops
+	/// With startAngle 30, maxAngle 1500 and a curve value of 1, z becomes -1470. The loop stops
 	/// once timer reaches `time`, so the last frame uses a fraction just under 1.
 	/// </summary>
 	public IEnumerator DoSpin (float time, float maxAngle)
@@ -52,8 +52,8 @@ public class NewBehaviourScript : MonoBehaviour {
 		while (timer < time) {
 			//to calculate rotation
 			float endAngle = ac.Evaluate (timer / time) * maxAngle;
-			// The sum is negated, so a rising curve turns the wheel toward negative z.
-			transform.eulerAngles = new Vector3 (0.0f, 0.0f, -(endAngle + startAngle));
+			// The turn is negated, so a rising curve turns the wheel toward negative z.
+			transform.eulerAngles = new Vector3 (0.0f, 0.0f, -(endAngle - startAngle));
 
 			timer += Time.deltaTime;
 			yield return 0;
@@ -67,6 +67,9 @@ public class NewBehaviourScript : MonoBehaviour {
 	}
 
 	public void pencetSpin(){
+		if (spinning) {
+			return;
+		}
 		// The int overload of Random.Range excludes its max, so the spin lasts 5 to 14 s and turns
 		// 1000 to 1999 degrees.
 		StartCoroutine (DoSpin(

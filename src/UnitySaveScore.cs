@@ -225,22 +225,22 @@ public class UnitySaveScore : MonoBehaviour, App42CallBack
 		string newLine = Environment.NewLine;
 		App42Exception ex = (App42Exception)e;
 		int appErrorCode = ex.GetAppErrorCode();
-		// Known codes get fixed texts in box. Any other code puts the full exception text into
+		// Known codes get fixed texts. Any other code puts the full exception text. Both go into
 		// errorLable, which OnGUI draws.
 		if (appErrorCode == 3002) {
-			box = "Exception Occurred :" + newLine + "Game With The Name (" 
+			errorLable = "Exception Occurred :" + newLine + "Game With The Name (" 
 				+ cons.gameName + ")" + newLine + " Does Not Exist.";
 		} else if (appErrorCode == 3013) {
-			box = "Exception Occurred :" + newLine + "Scores For The Game," 
+			errorLable = "Exception Occurred :" + newLine + "Scores For The Game," 
 				+ newLine + "With The Name (" 
 					+ cons.gameName + ")" + newLine + " Does Not Exist.";
 		} else if (appErrorCode == 1401) {
-			box = "Exception Occurred :" + newLine 
+			errorLable = "Exception Occurred :" + newLine 
 					+ "Client Is Not authorized" + newLine 
 					+ "Please Verify Your" + newLine 
 					+ "API_KEY & SECRET_KEY" + newLine + "From AppHq."; 
 		} else if (appErrorCode == 1500) {
-			box = "Exception Occurred :" + newLine 
+			errorLable = "Exception Occurred :" + newLine 
 					+ "WE ARE SORRY !!" + newLine + "But Somthing Went Wrong."; 
 		} else {
 			errorLable = "Exception Occurred :"+ex;

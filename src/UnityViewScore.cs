@@ -113,22 +113,22 @@ public class UnityViewScore : MonoBehaviour, App42CallBack
 		string newLine = Environment.NewLine;
 		App42Exception ex = (App42Exception)e;
 		int appErrorCode = ex.GetAppErrorCode();
-		// Known codes get fixed texts in box. Any other code goes to errorLable, which OnGUI
-		// draws.
+		// Known codes get fixed texts and any other code the exception, all in errorLable, which
+		// OnGUI draws.
 		if (appErrorCode == 3002) {
-			box = "Exception Occurred :" + newLine + "Game With The Name (" 
+			errorLable = "Exception Occurred :" + newLine + "Game With The Name (" 
 					+ cons.gameName + ")" + newLine + " Does Not Exist.";
 		} else if (appErrorCode == 3013) {
-			box = "Exception Occurred :" + newLine + "Scores For The Game," 
+			errorLable = "Exception Occurred :" + newLine + "Scores For The Game," 
 					+ newLine + "With The Name (" 
 					+ cons.gameName + ")" + newLine + " Does Not Exist.";
 		} else if (appErrorCode == 1401) {
-			box = "Exception Occurred :" + newLine 
+			errorLable = "Exception Occurred :" + newLine 
 					+ "Client Is Not authorized" + newLine 
 					+ "Please Verify Your" + newLine 
 					+ "API_KEY & SECRET_KEY" + newLine + "From AppHq."; 
 		} else if (appErrorCode == 1500) {
-			box = "Exception Occurred :" + newLine 
+			errorLable = "Exception Occurred :" + newLine 
 					+ "WE ARE SORRY !!" + newLine + "But Somthing Went Wrong."; 
 		} else {
 			errorLable = "Exception Occurred :"+ex;

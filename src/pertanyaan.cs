@@ -347,8 +347,7 @@ public class pertanyaan : MonoBehaviour {
 
 		
 		// Values 10001-10004 are wheel segments that carry no points. Only here are they shown as
-		// text. cekJawaban still adds scoreTarget as it stands to the total for each matched
-		// letter.
+		// text, and cekJawaban adds none of them to the total.
 		if(scoreTarget==10001){
 			txtScoreTarget.text = "SPIN AGAIN";
 		}else if(scoreTarget==10002){
@@ -700,7 +699,8 @@ public class pertanyaan : MonoBehaviour {
 	
 	/// <summary>
 	/// The check waits 2s for the button animation. Every matching cell is uncovered and scores
-	/// scoreTarget, so a letter that appears twice pays twice. A miss costs one life.
+	/// scoreTarget, so a letter that appears twice pays twice. The codes 10001-10004 score nothing.
+	/// A miss costs one life.
 	/// </summary>
 	IEnumerator cekJawaban(){
 		yield return new WaitForSeconds(2.0f);
@@ -722,7 +722,9 @@ public class pertanyaan : MonoBehaviour {
 				
 				btnHurf.GetComponent<Image>().color = Color.green;
 				papanHurufTerpilih = GameObject.Find("TextHuruf" + (i+1).ToString());
-				scoreTotal = scoreTotal + scoreTarget;
+				if(scoreTarget<10001){
+					scoreTotal = scoreTotal + scoreTarget;
+				}
 				jmlBenar = jmlBenar + 1;
 				Debug.Log(jmlBenar);
 			}	

@@ -41,11 +41,17 @@ public class RoundTests {
 	public void SpinStopsAndTheSegmentUnderThePointerSetsThePoints(){
 		Play.Round();
 		Random.InitState(7);
+		float time = Random.Range(5, 15);
+		Random.InitState(7);
 		Program.Click("btnSpin");
-		Program.Wait(20f);
+		// A second press while the wheel turns starts no second spin.
+		Program.Click("btnSpin");
+		Program.Wait(time + 0.1f);
+		float z = GameObject.Find("wheel").transform.eulerAngles.z;
+		Program.Wait(5f);
 
 		Hanger hanger = GameObject.Find("child").GetComponent<Hanger>();
-		float z = GameObject.Find("wheel").transform.eulerAngles.z;
+		Assert.Equal(z, GameObject.Find("wheel").transform.eulerAngles.z);
 		Assert.Equal("pil" + ((int)((360f - z) % 360f / 22.5f) + 1), hanger.namaObject);
 		Assert.True(Play.Game.scoreTarget > 0 && Play.Game.scoreTarget < 10001, hanger.namaObject);
 		Assert.Equal(Play.Game.scoreTarget.ToString(), Play.Text("txtScoreTarget"));
@@ -63,7 +69,7 @@ public class RoundTests {
 		string[] texts = { "SPIN AGAIN", "DIVIDED BY TWO", "BANKRUPT", "DOUBLE SCORE" };
 		for (int i = 0; i < segments.Length; i++) {
 			Play.Game.scoreTotal = 100;
-			float angle = (segments[i] - 0.5f) * 22.5f - wheel.transform.eulerAngles.z + 720f;
+			float angle = (segments[i] - 0.5f) * 22.5f + wheel.transform.eulerAngles.z + 720f;
 			wheel.StartCoroutine(wheel.DoSpin(10f, angle));
 			Program.Wait(14.2f);
 
@@ -73,6 +79,10 @@ public class RoundTests {
 			Assert.Equal("spin_in", GameObject.Find("pnlSpin").GetComponent<Animator>().trigger);
 		}
 		Assert.False(Play.Game.pnlFailed.GetComponent<AudioSource>().isPlaying);
+
+		// A letter picked while the segment carries a code scores nothing.
+		Play.Pick(Play.Word[0]);
+		Assert.Equal(200, Play.Game.scoreTotal);
 	}
 
 	[Fact]
