@@ -225,7 +225,7 @@ public class UnitySaveScore : MonoBehaviour, App42CallBack
 		string newLine = Environment.NewLine;
 		App42Exception ex = (App42Exception)e;
 		int appErrorCode = ex.GetAppErrorCode();
-		// Known codes get fixed texts. Any other code puts the full exception text. Both go into
+		// Known codes get fixed texts and any other code the full exception text, all in
 		// errorLable, which OnGUI draws.
 		if (appErrorCode == 3002) {
 			errorLable = "Exception Occurred :" + newLine + "Game With The Name (" 
