@@ -262,8 +262,7 @@ public class menu : MonoBehaviour {
 	{
 		// Create the interstitial unit with a placement ID (generate your own on the Facebook app settings).
 		// Use different ID for each ad placement in your game.
-		var interstitialAd = new InterstitialAd ("YOUR_PLACEMENT_ID");
-		this.interstitialAd = interstitialAd;
+		interstitialAd = new InterstitialAd ("YOUR_PLACEMENT_ID");
 
 		// Register OnLoad delegate
 		interstitialAd.Register (this.gameObject);

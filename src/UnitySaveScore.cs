@@ -112,7 +112,7 @@ public class UnitySaveScore : MonoBehaviour, App42CallBack
 
 		userName = string.Empty + userNamePref;
 		// Here value is skorPref as a double, so 120 becomes 120.0.
-		double value = double.Parse(skorPref.ToString());
+		double value = skorPref;
 		
 		
 		ScoreBoardService scoreBoardService;
@@ -142,7 +142,7 @@ public class UnitySaveScore : MonoBehaviour, App42CallBack
 
 		userName = string.Empty + userNamePref;
 		// Saves this fixed value instead of skorPref.
-		double value = double.Parse("1000000000");
+		double value = 1000000000;
 		
 		
 		ScoreBoardService scoreBoardService;

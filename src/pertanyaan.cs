@@ -197,8 +197,8 @@ public class pertanyaan : MonoBehaviour {
 		Debug.Log (string.Empty);
 		for(int i=0;i<26;i++){
 			GameObject txtjwbBtn = GameObject.Find("TextPapan" + (i+1).ToString());
-			Text txtJawabBtn = (Text) txtjwbBtn.GetComponent<Text>();	
-			txtJawabBtn.text = arrayHurufJawab[i].ToString();
+			Text txtJawabBtn = txtjwbBtn.GetComponent<Text>();	
+			txtJawabBtn.text = arrayHurufJawab[i];
 			
 		}
 		
@@ -324,7 +324,7 @@ public class pertanyaan : MonoBehaviour {
 		
 		for(int i=0;i<30;i++){
 			GameObject txtSoal = GameObject.Find("TextHuruf" + (i+1).ToString());
-			string textHuruf = txtSoal.GetComponent<Text>().text.ToString();
+			string textHuruf = txtSoal.GetComponent<Text>().text;
 		
 			GameObject btnTutups = GameObject.Find("btnTutupTxt" + (i+1).ToString());
 			
@@ -562,8 +562,8 @@ public class pertanyaan : MonoBehaviour {
 		if(idGuess){
 			Debug.Log ("guess pencet");
 			GameObject jawabhurufGuess = GameObject.Find("TextPapan" + jawabHuruf.ToString());
-			string hurufguessJawab = (string) jawabhurufGuess.GetComponent<Text>().text.ToString();
-			string guessCek = (string) guessTextHurufGo.GetComponent<Text>().text.ToString();
+			string hurufguessJawab = jawabhurufGuess.GetComponent<Text>().text;
+			string guessCek = guessTextHurufGo.GetComponent<Text>().text;
 			guessTextGo.GetComponent<Text>().text= hurufguessJawab;
 			
 			// A letter in the right position adds 100. A single wrong position clears guessSalah,
@@ -615,7 +615,7 @@ public class pertanyaan : MonoBehaviour {
 			for(int i=0;i<26;i++){
 				if(jawabHuruf==(i+1)){
 					
-					hurufPencet = arrayHurufJawab[i].ToString();
+					hurufPencet = arrayHurufJawab[i];
 					Debug.Log("pass" + hurufPencet);
 					animatorPnlPapanJawab = pnlPapanJawab.GetComponent<Animator>();
 					animatorPnlPapanJawab.SetTrigger("btnPil" + (i+1).ToString());
@@ -715,7 +715,7 @@ public class pertanyaan : MonoBehaviour {
 			
 			papanJawabCek = GameObject.Find("btnPapanTxt" + jawabHurufCek.ToString());
 			
-			string textHuruf = txtSoal.GetComponent<Text>().text.ToString();
+			string textHuruf = txtSoal.GetComponent<Text>().text;
 		
 			if(textHuruf==hurufPencet){
 				btnHurfTutup.SetActive(false);
