@@ -395,7 +395,6 @@ public class pertanyaan : MonoBehaviour {
 		}else{
 			pnlFailed.SetActive(false);
 			// A failed round keeps the same level number, but it still moves to another question.
-			Babak = Babak;
 			txtBabak.text = "MISSION " + Babak.ToString();
 			txtBabakFailed.text = string.Empty+Babak.ToString();
 			txtBabakComplete.text = string.Empty+Babak.ToString();	
@@ -608,7 +607,6 @@ public class pertanyaan : MonoBehaviour {
 		}else{
 			// This blocks input until hurufPapanJawab_out hides the blocker again.
 			pnlTutupPencet.SetActive(true);
-			float animationWaktu = 1.0f;
 			papanJawabCek = GameObject.Find("btnPapanTxt" + jawabHuruf.ToString());
 			
 			jawabHurufCek=jawabHuruf;
