@@ -20,8 +20,8 @@ public class menu : MonoBehaviour {
 	private InterstitialAd interstitialAd;
 	private bool isLoaded;
 	//FB
-	GameObject go;
-	InterstitialAdTest other;
+	GameObject interAds;
+	InterstitialAdTest interstitialAdTest;
 
 	public Text statusLabel;
 	int statusMusic;
@@ -60,9 +60,9 @@ public class menu : MonoBehaviour {
 		statusMusic = PlayerPrefs.GetInt ("music");
 
 		//FB
-		go = GameObject.Find ("interAds");
+		interAds = GameObject.Find ("interAds");
 	 	// Start stops here if no object named interAds exists in the scene.
-	 	other = (InterstitialAdTest)go.GetComponent (typeof(InterstitialAdTest));
+	 	interstitialAdTest = (InterstitialAdTest)interAds.GetComponent (typeof(InterstitialAdTest));
 		LoadInterstitial ();
 
 	}

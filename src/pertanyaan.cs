@@ -212,8 +212,8 @@ public class pertanyaan : MonoBehaviour {
 			
 		guessTextGo = GameObject.Find("TextTutup1");
 		for(int i=0;i<30;i++){
-			GameObject tes = GameObject.Find("TextTutup" + (i+1).ToString());
-			tes.GetComponent<Text>().color = Color.white;
+			GameObject txtTutup = GameObject.Find("TextTutup" + (i+1).ToString());
+			txtTutup.GetComponent<Text>().color = Color.white;
 		}
 		Babak = PlayerPrefs.GetInt("prefsBabak");
 		scoreTotal = PlayerPrefs.GetInt("prefsScoreTotal");
@@ -223,8 +223,8 @@ public class pertanyaan : MonoBehaviour {
 		
 		statusMusic = PlayerPrefs.GetInt("music");
 		
-		GameObject x = GameObject.Find("GC");
-		AudioSource audio = x.GetComponent<AudioSource>();
+		GameObject gameController = GameObject.Find("GC");
+		AudioSource audio = gameController.GetComponent<AudioSource>();
 		if(statusMusic==0){
 			audio.Play();
 		}else{
@@ -460,14 +460,14 @@ public class pertanyaan : MonoBehaviour {
 	
 			btnWhite.GetComponent<Image>().color = Color.white;
 			
-			GameObject txtSoal = GameObject.Find("TextTutup" + (i+1).ToString());
+			GameObject txtTutup = GameObject.Find("TextTutup" + (i+1).ToString());
 			
-			txtSoal.GetComponent<Text>().text = string.Empty;
+			txtTutup.GetComponent<Text>().text = string.Empty;
 			textBoards[i].GetComponent<Text>().text = string.Empty;
 			
-			GameObject btnHurf = GameObject.Find("btnTutupTxt" + (i+1).ToString());
+			GameObject btnHurfTutup = GameObject.Find("btnTutupTxt" + (i+1).ToString());
 			
-			btnHurf.GetComponent<Image>().color = Color.red;
+			btnHurfTutup.GetComponent<Image>().color = Color.red;
 		}
 		
 		papanJawabSemula1.SetActive(true);
@@ -683,16 +683,16 @@ public class pertanyaan : MonoBehaviour {
 	IEnumerator showInterstitial(){
 				yield return new WaitForSeconds(2.0f);
 				
-				GameObject myCanvas = GameObject.Find("interAds");
-				InterstitialAdTest b = (InterstitialAdTest) myCanvas.GetComponent (typeof(InterstitialAdTest));
-				b.ShowInterstitial();
+				GameObject interAds = GameObject.Find("interAds");
+				InterstitialAdTest interstitialAdTest = (InterstitialAdTest) interAds.GetComponent (typeof(InterstitialAdTest));
+				interstitialAdTest.ShowInterstitial();
 			
 	}
 	
 	void loadInterAds(){
-		GameObject myCanvas = GameObject.Find("interAds");
-		InterstitialAdTest b = (InterstitialAdTest) myCanvas.GetComponent (typeof(InterstitialAdTest));
-		b.LoadInterstitial();
+		GameObject interAds = GameObject.Find("interAds");
+		InterstitialAdTest interstitialAdTest = (InterstitialAdTest) interAds.GetComponent (typeof(InterstitialAdTest));
+		interstitialAdTest.LoadInterstitial();
 	}
 	
 	/// <summary>
