@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -57,6 +58,13 @@ static class Play {
 
 	public static bool Open(string name){
 		return GameObject.Find(name) != null;
+	}
+
+	/// <summary>
+	/// The life images that show.
+	/// </summary>
+	public static int Lives {
+		get { return Enumerable.Range(1, 4).Count(n => Open("imgNyawa" + n)); }
 	}
 
 	/// <summary>

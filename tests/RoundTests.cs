@@ -105,7 +105,7 @@ public class RoundTests {
 		Assert.True(Play.Open("pnlComplete"));
 		Assert.Equal(points * word.Length, Play.Game.scoreTotal);
 		Assert.Equal(Play.Game.scoreTotal, PlayerPrefs.GetInt("nilaiPrefs"));
-		Assert.Equal(4, Enumerable.Range(1, 4).Count(n => Play.Open("imgNyawa" + n)));
+		Assert.Equal(4, Play.Lives);
 	}
 
 	[Fact]
@@ -114,7 +114,7 @@ public class RoundTests {
 		string misses = Play.Misses(4);
 		for (int i = 0; i < 3; i++) {
 			Play.Pick(misses[i]);
-			Assert.Equal(3 - i, Enumerable.Range(1, 4).Count(n => Play.Open("imgNyawa" + n)));
+			Assert.Equal(3 - i, Play.Lives);
 			Assert.Equal("spin_in", GameObject.Find("pnlSpin").GetComponent<Animator>().trigger);
 		}
 		Assert.False(Play.Open("pnlFailed"));
@@ -160,7 +160,7 @@ public class RoundTests {
 		Assert.Equal("RUBAH", Play.Word);
 		AssertLaidOut(Play.Word);
 		Assert.Equal("1", Play.Game.txtBabakComplete.text);
-		Assert.Equal(4, Enumerable.Range(1, 4).Count(n => Play.Open("imgNyawa" + n)));
+		Assert.Equal(4, Play.Lives);
 		Assert.Equal(26, Enumerable.Range(1, 26).Count(n => Play.Open("btnPapanTxt" + n)));
 
 		word = Play.Word;
